@@ -1,11 +1,11 @@
 using UnityEngine;
 
 /// <summary>
-/// Nope is 0 and the default; members follow the order of sign-in progress.
+/// NotAuthenticated is 0 and the default; members follow the order of sign-in progress.
 /// </summary>
 public enum AuthenticateState
 {
-    Nope, 
+    NotAuthenticated,
     Executing, 
     Authenticated
 }

@@ -29,6 +29,22 @@ public class MainSceneManager : MainSceneManagerBase
 			PikachuGame.Table.Restore.Execute (savedGame);
 		} else PikachuGame.CurrentPopup = PopupState.Welcome;
 	}
+	private float _seconds;
+	/// <summary>
+	/// Called by the engine once a frame: while the game is played, each whole second takes one off
+	/// the time left, and at 0 the game is over.
+	/// </summary>
+	public void Update() {
+		if (PikachuGame.GameState != GameState.Playing || PikachuGame.IsPaused || PikachuGame.CurrentPopup != PopupState.None)
+			return;
+		_seconds += Time.deltaTime;
+		while (_seconds >= 1 && PikachuGame.GameState == GameState.Playing) {
+			_seconds -= 1;
+			PikachuGame.LeftTime -= 1;
+			if (PikachuGame.LeftTime <= 0)
+				PikachuGame.GameOver.Execute (null);
+		}
+	}
 	public override void Unload() {
 		base.Unload ();
 	}

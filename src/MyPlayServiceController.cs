@@ -101,6 +101,7 @@ public class MyPlayServiceController : MyPlayServiceControllerBase
 	{
 		base.SignOut (myPlayService);
 		PlayGamesPlatform.Instance.SignOut ();
+		UpdateState (myPlayService, false);
 	}
 
 	public override void OpenLeaderBoard (MyPlayServiceViewModel myPlayService)

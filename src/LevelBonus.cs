@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class LevelBonus
+{
+	public int Score;
+	public int HeatPoint;
+}
