@@ -82,7 +82,15 @@ void Run(string[] words)
 			return;
 		}
 	}
-	found.Method.Invoke(found.View, args);
+	try
+	{
+		found.Method.Invoke(found.View, args);
+	}
+	catch (System.Reflection.TargetInvocationException e)
+	{
+		// As the engine does with a failing button, the error is told and the game goes on.
+		Console.WriteLine($"{words[0]} failed: {e.InnerException.Message}");
+	}
 }
 
 void Print()
