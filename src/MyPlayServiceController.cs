@@ -30,24 +30,21 @@ public class MyPlayServiceController : MyPlayServiceControllerBase
 	{
 		base.Initialize (myPlayService);
 		
-		var configBuilder = new PlayGamesClientConfiguration.Builder ();
-		
-		var config = configBuilder.Build ();
 		// The configuration must be set before Activate makes this the Social platform.
-		PlayGamesPlatform.InitializeInstance (config);
+		PlayGamesPlatform.InitializeInstance (new PlayGamesClientConfiguration.Builder ().Build ());
 
 		PlayGamesPlatform.DebugLogEnabled = true;
 		PlayGamesPlatform.Activate ();
 
 		// This class saves only the outcome from UpdateState, never Executing.
-		myPlayService.State = (AuthenticateState)PlayerPrefs.GetInt (KEY_AUTHENTICATE_STATE, (int)(AuthenticateState.NotAuthenticated));
+		myPlayService.State = (AuthenticateState)PlayerPrefs.GetInt (KEY_AUTHENTICATE_STATE, (int)AuthenticateState.NotAuthenticated);
 		
 		// PlayerPrefs has no bool, so flags are stored as 1 or 0.
-		myPlayService.IsSyncScore = PlayerPrefs.GetInt (KEY_IS_SYNC_BEST_SCORE, (int)(0)) == 1;
-		myPlayService.BestScore = PlayerPrefs.GetInt (KEY_BEST_SCORE, (int)(0));
+		myPlayService.IsSyncScore = PlayerPrefs.GetInt (KEY_IS_SYNC_BEST_SCORE, 0) == 1;
+		myPlayService.BestScore = PlayerPrefs.GetInt (KEY_BEST_SCORE, 0);
 		
-		myPlayService.IsSyncLevel = PlayerPrefs.GetInt (KEY_IS_SYNC_BEST_LEVEL, (int)(0)) == 1;
-		myPlayService.BestLevel = PlayerPrefs.GetInt (KEY_BEST_LEVEL, (int)(0));
+		myPlayService.IsSyncLevel = PlayerPrefs.GetInt (KEY_IS_SYNC_BEST_LEVEL, 0) == 1;
+		myPlayService.BestLevel = PlayerPrefs.GetInt (KEY_BEST_LEVEL, 0);
 	}
 	
 	public override void SignIn (MyPlayServiceViewModel myPlayService)
@@ -59,7 +56,7 @@ public class MyPlayServiceController : MyPlayServiceControllerBase
 	private void UpdateState (MyPlayServiceViewModel myPlayService, bool success)
 	{
 		myPlayService.State = success ? AuthenticateState.Authenticated : AuthenticateState.NotAuthenticated;
-		PlayerPrefs.SetInt (KEY_AUTHENTICATE_STATE, (int)(myPlayService.State));
+		PlayerPrefs.SetInt (KEY_AUTHENTICATE_STATE, (int)myPlayService.State);
 		// Save writes to disk now, so the state survives a crash.
 		PlayerPrefs.Save ();
 	}
@@ -123,7 +120,7 @@ public class MyPlayServiceController : MyPlayServiceControllerBase
 		
 		if (myPlayService.State == AuthenticateState.Authenticated) {
 			// report score
-			Social.ReportScore ((long)(score), LB_BEST_SCORE_ID, (bool success) => {
+			Social.ReportScore (score, LB_BEST_SCORE_ID, (bool success) => {
 				if (success) {
 					UpdateLocalScore (myPlayService, score, true);
 				}
@@ -139,7 +136,7 @@ public class MyPlayServiceController : MyPlayServiceControllerBase
 		
 		if (myPlayService.State == AuthenticateState.Authenticated) {
 			// report level
-			Social.ReportScore ((long)(level), LB_BEST_LEVEL_ID, (bool success) => {
+			Social.ReportScore (level, LB_BEST_LEVEL_ID, (bool success) => {
 				if (success) {
 					UpdateLocalLevel (myPlayService, level, true);
 				}
