@@ -65,7 +65,7 @@ public class MyPlayServiceController : MyPlayServiceControllerBase
 	/// While a sign-in is running, a second call starts no new one and runs the action at once
 	/// without waiting for the result.
 	/// </summary>
-	private void Authenticate (MyPlayServiceViewModel myPlayService, IAction action)
+	private void Authenticate (MyPlayServiceViewModel myPlayService, System.Action action)
 	{
 		if (myPlayService.State != AuthenticateState.Executing) {
 			myPlayService.State = AuthenticateState.Executing;
@@ -82,9 +82,7 @@ public class MyPlayServiceController : MyPlayServiceControllerBase
 					ExecuteCommand (myPlayService.ReportLevel, myPlayService.BestLevel);
 				}
 			
-				// handle success or failure
-				if (!success) {
-				} else if (action != null) {
+				if (success && action != null) {
 					action ();
 				}
 			
@@ -165,10 +163,5 @@ public class MyPlayServiceController : MyPlayServiceControllerBase
 		PlayerPrefs.Save ();
 	}
 
-	#endregion
-
-	#region helpers
-
-	public delegate void IAction ();
 	#endregion
 }
