@@ -20,11 +20,11 @@ public class MainSceneManager : MainSceneManagerBase
 		PikachuGame.BestScore = PlayerPrefs.GetInt (PreferenceIds.BEST_SCORE, 0);
 		PikachuGame.BestLevelIndex = PlayerPrefs.GetInt (PreferenceIds.BEST_LEVEL_INDEX, 0); 
 		PikachuGame.MyPlayService.Initialize.Execute (null);
-		if (ES2.Exists ("pikachu.savegame?tag=saveall")) {
-			SavedGame savedGame = ES2.Load<SavedGame> ("pikachu.savegame?tag=saveall");
+		if (ES2.Exists (PikachuGameController.SAVE_GAME_KEY)) {
+			SavedGame savedGame = ES2.Load<SavedGame> (PikachuGameController.SAVE_GAME_KEY);
 			// The save is deleted before it is restored, so a failure during restore does not
 			// leave the same save to be resumed on the next launch.
-			ES2.Delete ("pikachu.savegame?tag=saveall");
+			ES2.Delete (PikachuGameController.SAVE_GAME_KEY);
 			savedGame.Restore (PikachuGame);
 			PikachuGame.Table.Restore.Execute (savedGame);
 		} else PikachuGame.CurrentPopup = PopupState.Welcome;

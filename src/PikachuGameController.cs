@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class PikachuGameController : PikachuGameControllerBase
 {
-	private const string SAVE_GAME_KEY = "pikachu.savegame?tag=saveall";
+	public const string SAVE_GAME_KEY = "pikachu.savegame?tag=saveall";
 
 	public override void InitializePikachuGame(PikachuGameViewModel pikachuGame)
 	{
